@@ -465,7 +465,7 @@ namespace hesabdari
 			base.ResumeLayout(false);
 		}
 
-		private SqlConnection con = new SqlConnection("Data Source=.\\SQLEXPRESS;AttachDbFilename=|DataDirectory|\\hesabdari.mdf;Integrated Security=True;User Instance=True");
+		private SqlConnection con = new SqlConnection("Data Source=.\\SQLEXPRESS;Initial Catalog=hesabdari;User ID=sa;Password=hesabdari");
 
 		private SqlCommand cmd = new SqlCommand();
 
