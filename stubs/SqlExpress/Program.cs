@@ -104,7 +104,7 @@ namespace SqlExpress
 			ushort nameLength = r.ReadUInt16();
 			r.ReadBytes(nameLength == 0xFFFF ? 2 : nameLength * 2);
 			r.ReadUInt16();
-			List<object> values = new List<object>();
+			string statement = null;
 			List<SqliteParameter> parameters = new List<SqliteParameter>();
 			while (r.BaseStream.Position < message.Length)
 			{
@@ -129,13 +129,16 @@ namespace SqlExpress
 				{
 					return Error(new NotSupportedException("Parameter type 0x" + type.ToString("X2") + " is not supported."));
 				}
-				values.Add(value);
 				if (name.Length > 0)
 				{
 					parameters.Add(new SqliteParameter(name, value));
 				}
+				else
+				{
+					statement ??= (string)value;
+				}
 			}
-			return Execute((string)values[0], parameters);
+			return Execute(statement, parameters);
 		}
 
 		private static byte[] Execute(string sql, List<SqliteParameter> parameters)
