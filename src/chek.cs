@@ -92,8 +92,14 @@ namespace hesabdari
 			this.cmd.Parameters.AddWithValue("@f", this.txtdate.Text);
 			this.cmd.Parameters.AddWithValue("@g", this.comboBoxEx2.Text);
 			this.con.Open();
-			this.cmd.ExecuteNonQuery();
-			this.con.Close();
+			try
+			{
+				this.cmd.ExecuteNonQuery();
+			}
+			finally
+			{
+				this.con.Close();
+			}
 			MessageBox.Show("اطلاعات اضافه شد");
 			this.display();
 			this.empty();
@@ -109,8 +115,14 @@ namespace hesabdari
 			this.cmd.CommandText = "delete from chek where code=@s";
 			this.cmd.Parameters.AddWithValue("@s", value);
 			this.con.Open();
-			this.cmd.ExecuteNonQuery();
-			this.con.Close();
+			try
+			{
+				this.cmd.ExecuteNonQuery();
+			}
+			finally
+			{
+				this.con.Close();
+			}
 			MessageBox.Show("اطلاعات حذف شد");
 			this.display();
 			this.empty();
@@ -130,8 +142,14 @@ namespace hesabdari
 			// update never changes it.
 			this.cmd.Parameters.AddWithValue("@q", this.textBoxX1.Text);
 			this.con.Open();
-			this.cmd.ExecuteNonQuery();
-			this.con.Close();
+			try
+			{
+				this.cmd.ExecuteNonQuery();
+			}
+			finally
+			{
+				this.con.Close();
+			}
 			MessageBox.Show("اطلاعات ویرایش شد");
 			this.display();
 			this.empty();
@@ -161,8 +179,14 @@ namespace hesabdari
 				this.cmd.CommandText = "delete from chek where code=@s";
 				this.cmd.Parameters.AddWithValue("@s", value);
 				this.con.Open();
-				this.cmd.ExecuteNonQuery();
-				this.con.Close();
+				try
+				{
+					this.cmd.ExecuteNonQuery();
+				}
+				finally
+				{
+					this.con.Close();
+				}
 				MessageBox.Show("اطلاعات حذف شد");
 				this.display();
 				this.empty();

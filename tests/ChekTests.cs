@@ -116,14 +116,17 @@ namespace hesabdari.Tests
 		}
 
 		[Fact]
-		public void RegisteringADuplicateSerialRaisesSqlsErrorAndLeavesTheTableAsItWas()
+		public void RegisteringADuplicateSerialRaisesSqlsErrorLeavesTheTableAsItWasAndTheNextRegisterWorks()
 		{
-			Reset(First, Second);
+			Reset(First);
 			Run(form =>
 			{
 				Fill(form, new[] { "101", "شعبه تبریز", "9900", "بانک سپه", "1404/03/03", "پاس نشده" });
 				Answer(() => Assert.Throws<SqlException>(() => Get<ButtonX>(form, "buttonX1").PerformClick()));
-				Assert.Equal(new[] { First, Second }, Table());
+				Assert.Equal(new[] { First }, Table());
+				Fill(form, Second);
+				Answer(() => Get<ButtonX>(form, "buttonX1").PerformClick(), "OK");
+				AssertLeaves(form, new[] { First, Second }, Cleared);
 			});
 		}
 
