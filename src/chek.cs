@@ -164,8 +164,7 @@ namespace hesabdari
 
 		private void حذفToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			DialogResult dialogResult = MessageBox.Show("آیا می خواید حذف کنید؟", "هشدار", MessageBoxButtons.YesNo, MessageBoxIcon.Hand);
-			if (dialogResult == DialogResult.Yes)
+			if (MessageBox.Show("آیا می خواید حذف کنید؟", "هشدار", MessageBoxButtons.YesNo, MessageBoxIcon.Hand) == DialogResult.Yes)
 			{
 				// This is the same delete as buttonX2_Click, run only after the user answers Yes.
 				int value = Convert.ToInt32(this.dataGridViewX1.SelectedCells[0].OwningRow.Cells[0].Value);
